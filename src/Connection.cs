@@ -16,10 +16,12 @@ namespace SensorCalibrator
             // Starts at MaxSlave, the highest allowed address.
             Slave = 250;
             AttAmplValue = 4;
+            AttAmplValueMin = 0.5f;
+            AttAmplValueMax = 2;
             LostConnectionTimeout = 60000;
             MaxSlave = 250;
             MaxThreshold = 3.4e+38;
-            ci = new CultureInfo("en_GB");
+            ci = new CultureInfo("en-GB");
             currenttype = ConcentrationType._LFL;
         }
 
@@ -48,6 +50,8 @@ namespace SensorCalibrator
         public CultureInfo ci { get; set; }
         public int LostConnectionTimeout { get; set; }
         public int AttAmplValue { get; set; }
+        public float AttAmplValueMin { get; set; }
+        public float AttAmplValueMax { get; set; }
         public int MaxSlave { get; set; }
         public double MaxThreshold { get; set; }
     }

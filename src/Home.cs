@@ -62,7 +62,7 @@ namespace SensorCalibrator
         /// Culture used for every ResourceManager lookup; the language buttons replace it and copy
         /// it to Connection.ci.
         /// </summary>
-        public CultureInfo ci = new CultureInfo("en_GB");
+        public CultureInfo ci = new CultureInfo("en-GB");
         public bool IsConnected = false;
         public bool IsLogged = false;
         public byte slave;
@@ -166,7 +166,50 @@ namespace SensorCalibrator
 
         private void Settings()
         {
-            
+            string pathfile = Path.Combine(pathsetting, $"settings.json");
+            if (File.Exists(pathfile))
+            {
+                SettingsFile settingsFile = Newtonsoft.Json.JsonConvert.DeserializeObject<SettingsFile>(File.ReadAllText(pathfile));
+                // Settings are used only if they were saved by this exact assembly version. A file
+                // from any other version is deleted, and the built-in defaults stay in place.
+                if (settingsFile.Version == Assembly.GetExecutingAssembly().GetName().Version.ToString())
+                {
+                    Connection.ResponseTimeout = settingsFile.TimeOut;
+                    // Under Mono a Settings dialog with no logo saves "" rather than null: that is no logo.
+                    Connection.Image = settingsFile.PathLogo == "" ? null : settingsFile.PathLogo;
+                    Connection.Slave = settingsFile.Slave;
+                    // A value of 0 in the file means "not set". MaxSlave then falls back to 250,
+                    // AttAmplValue to 4, and LostConnectionTimeout to 60000 ms.
+                    if (settingsFile.MaxSlaveId != 0)
+                        Connection.MaxSlave = settingsFile.MaxSlaveId;
+                    else
+                        Connection.MaxSlave = 250;
+
+                    if(settingsFile.AttAmplValue != 0)
+                        Connection.AttAmplValue = settingsFile.AttAmplValue;
+                    else
+                        Connection.AttAmplValue = 4;
+
+                    if (settingsFile.LostConnectionTimeout != 0)
+                        Connection.LostConnectionTimeout = settingsFile.LostConnectionTimeout;
+                    else
+                        Connection.LostConnectionTimeout = 60000;
+
+                    // The address picker must never allow more than MaxSlave. The designer default
+                    // is 250.
+                    Num_Addr.Maximum = Connection.MaxSlave;
+
+                    if (Connection.Image != null)
+                        Picture_Logo.BackgroundImage = new Bitmap(Connection.Image);
+                    // A zero MaxThreshold leaves Connection's own value untouched.
+                    if (settingsFile.MaxThreshold != 0d)
+                        Connection.MaxThreshold = settingsFile.MaxThreshold;  
+                }
+                else
+                {
+                File.Delete(pathfile);
+                }
+            }
         }
 
         /// <summary>
@@ -197,7 +240,7 @@ namespace SensorCalibrator
             
             // The same ThreshHold instance is handed to the dialog, and its Alarm values are what
             // gets written back on OK.
-            settings = new Settings(Connection, currentuser.lvl > 1, settingsthreshold, temperaturecomp, retry);
+            settings = new Settings(Connection, (int)currentuser.lvl > 1, settingsthreshold, temperaturecomp, retry);
 
             if (settings.ShowDialog() == DialogResult.OK)
             {
@@ -312,7 +355,7 @@ namespace SensorCalibrator
                 }
             }
 
-            if (currentuser.lvl > 1)
+            if ((int)currentuser.lvl > 1)
             {
                 Button_Debug.Enabled = true;
             }
@@ -451,7 +494,7 @@ namespace SensorCalibrator
                 }
             }
 
-            if (currentuser.lvl > 1)
+            if ((int)currentuser.lvl > 1)
             {
                 Button_Debug.Enabled = false;
             }
@@ -566,7 +609,7 @@ namespace SensorCalibrator
                             plotView1.Model = plotModel;
                         }
                     }
-                    else if (plotModel.Axes.Select(p => p.Title).ToArray()[1].Split("Gas Concentration ")[1] != $"({ Connection.currenttype.ToString().Replace('_', '%')})")
+                    else if (plotModel.Axes.Select(p => p.Title).ToArray()[1].Split(new[] { "Gas Concentration " }, StringSplitOptions.None)[1] != $"({ Connection.currenttype.ToString().Replace('_', '%')})")
                     {
                         Time = 0;
                         plotModel = new PlotModel();
@@ -918,7 +961,7 @@ namespace SensorCalibrator
             Button_Ita.BackgroundImage = Resources.ita;
             Button_Esp.Enabled = true;
             Button_Esp.BackgroundImage = Resources.esp;
-            Connection.ci = ci = new CultureInfo("en_GB");
+            Connection.ci = ci = new CultureInfo("en-GB");
 
             setLanguage(ci);
         }
@@ -1438,7 +1481,7 @@ namespace SensorCalibrator
                         Button_Settings.Visible = true;
                     }
 
-                    if (currentuser.lvl > 1)
+                    if ((int)currentuser.lvl > 1)
                     {
                         Button_Settings.Visible = true;
                         Button_Debug.Visible = true;
@@ -1494,6 +1537,12 @@ namespace SensorCalibrator
             assembly = Assembly.Load("SensorCalibrator");
             rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
             process.StartInfo.FileName = rm.GetString("UserManualFileName", Connection.ci); 
+            // Mono's shell execute on Linux runs only executables, so the file goes to the desktop's opener.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                process.StartInfo.Arguments = process.StartInfo.FileName;
+                process.StartInfo.FileName = "xdg-open";
+            }
             process.Start();
         }
 

@@ -14,7 +14,7 @@ namespace SensorCalibrator
         public DeviceStatus Device_Status;
         public int Target_Gas;
         public int Target_Gas_Range;
-        public string Gas_Concentration_PPB;
+        public string Gas_Concentration_PPM;
         public string LFL;
         public string Gas_Concentration_Volume_Perc;
         public string Gas_Concentration_mgm3;
@@ -71,7 +71,7 @@ namespace SensorCalibrator
             bytes[3] = (byte)(data[12] >> (byte)8);
             Array.Reverse(bytes, 0, bytes.Length);
             // Same float layout as the thresholds, then divided by 1000: 2500 gives 2.5.
-            Gas_Concentration_PPB = (Convert.ToDecimal(BitConverter.ToSingle(bytes, 0).ToString("#.00"))/1000).ToString();
+            Gas_Concentration_PPM = (Convert.ToDecimal(BitConverter.ToSingle(bytes, 0).ToString("#.00"))/1000).ToString();
             // Tenths: 253 gives 25.3. Volume is in hundredths, mg/m3 in tenths.
             LFL = (Convert.ToDecimal(data[14].ToString("#.00"))/10).ToString();
             Gas_Concentration_Volume_Perc = (Convert.ToDecimal(data[15].ToString("#.00"))/100).ToString();

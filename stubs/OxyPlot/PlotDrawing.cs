@@ -34,7 +34,11 @@ namespace OxyPlot.WindowsForms
                 if (yMax <= yMin)
                     yMax = yMin + 1;
                 g.DrawString(bottom.Title, font, Brushes.Black, frame.Left + frame.Width / 2 - 30, frame.Bottom + 25);
-                g.DrawString(left.Title, font, Brushes.Black, bounds.Left + 2, frame.Top + frame.Height / 2, new StringFormat(StringFormatFlags.DirectionVertical));
+                var state = g.Save();
+                g.TranslateTransform(bounds.Left + 2, frame.Top + frame.Height / 2 + 60);
+                g.RotateTransform(-90);
+                g.DrawString(left.Title, font, Brushes.Black, 0, 0);
+                g.Restore(state);
                 g.DrawString(xMin.ToString("0.##"), font, Brushes.Black, frame.Left, frame.Bottom + 5);
                 g.DrawString(xMax.ToString("0.##"), font, Brushes.Black, frame.Right - 30, frame.Bottom + 5);
                 g.DrawString(yMin.ToString("0.##"), font, Brushes.Black, bounds.Left + 20, frame.Bottom - 15);
@@ -45,7 +49,8 @@ namespace OxyPlot.WindowsForms
                     (float)(frame.Left + (p.X - xMin) / (xMax - xMin) * frame.Width),
                     (float)(frame.Bottom - (p.Y - yMin) / (yMax - yMin) * frame.Height))).ToArray();
                 g.SetClip(frame);
-                g.DrawLines(Pens.Blue, line);
+                using (var pen = new Pen(Color.Blue, 2))
+                    g.DrawLines(pen, line);
                 g.ResetClip();
             }
         }

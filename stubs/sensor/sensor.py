@@ -92,7 +92,8 @@ def answer(req):
             return exception(addr, fn, 3, start, count)
         if start + count > len(hold):
             return exception(addr, fn, 2, start, count)
-        if start <= 22 < start + count and not 1 <= values[22 - start] <= 255:
+        # An address outside 1-247 (Modbus reserves 248-255) is refused.
+        if start <= 22 < start + count and not 1 <= values[22 - start] <= 247:
             return exception(addr, fn, 3, start, count)
         hold[start:start + count] = values
         log('write', start, *values)

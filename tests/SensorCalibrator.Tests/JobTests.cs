@@ -162,6 +162,48 @@ namespace SensorCalibrator.Tests
         }
 
         [Fact]
+        public void AddressChange_UnconfirmedKeepsTheOldSlave()
+        {
+            Open();
+            LogIn(Login.TechnicianPassword);
+            Connect();
+            // Modbus reserves 248 to 255: the sensor refuses them, so nothing answers at 249.
+            Ui.Run(() => Ui.Control<NumericUpDown>(home, "Num_Addr").Text = "249");
+            Ui.Click(home, "Button_AddrOK");
+            sensor.Expect("exception 3 16");
+            Assert.Equal(250, Connection.Slave);
+            Assert.Equal("250", Ui.Text(home, "Text_Addr"));
+        }
+
+        [Fact]
+        public void Sensitivity_ClampsTheFactorToTheLimits()
+        {
+            Open();
+            LogIn(Login.TechnicianPassword);
+            Connect();
+            void Calibrate(string ppm)
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Control<TextBox>(home, "Text_CylinderGas").Text = "CH4";
+                    Ui.Control<ComboBox>(home, "Combo_Uom").Text = "ppm";
+                    Ui.Control<NumericUpDown>(home, "Num_Sens").Text = ppm;
+                });
+                Ui.Click(home, "Button_SensOK");
+            }
+            Calibrate("50000");
+            sensor.Expect("write 5 2000");
+            // The next calibration needs a reading taken with the new factor.
+            sensor.Expect("read 4 0 42");
+            sensor.Expect("read 4 0 42");
+            Calibrate("1000");
+            sensor.Expect("write 5 500");
+            string log = File.ReadAllText(Path.Combine(AppData, "logcalibration.txt"));
+            Assert.Contains("> difference out of range, now is 2", log);
+            Assert.Contains("< difference out of range, now is 0.5", log);
+        }
+
+        [Fact]
         public void Compensation_WritesTheCommandAndShowsTheResult()
         {
             Open();

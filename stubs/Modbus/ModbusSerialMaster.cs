@@ -14,7 +14,8 @@ namespace Modbus.Device
 
         internal ModbusTransport(SerialPort port) => this.port = port;
 
-        public int Retries { get; set; } = 3;
+        private const int Retries = 3;
+
         public int WaitToRetryMilliseconds { get; set; } = 250;
         public int ReadTimeout { get => port.ReadTimeout; set => port.ReadTimeout = value; }
         public int WriteTimeout { get => port.WriteTimeout; set => port.WriteTimeout = value; }

@@ -9,11 +9,7 @@ namespace Ookii.Dialogs.WinForms
     {
         private readonly FolderBrowserDialog dialog = new FolderBrowserDialog();
 
-        public string SelectedPath
-        {
-            get => dialog.SelectedPath;
-            set => dialog.SelectedPath = value;
-        }
+        public string SelectedPath => dialog.SelectedPath;
 
         public DialogResult ShowDialog() => dialog.ShowDialog();
 

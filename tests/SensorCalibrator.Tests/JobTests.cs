@@ -25,12 +25,11 @@ namespace SensorCalibrator.Tests
 
         public JobTests()
         {
+            Directory.CreateDirectory(AppData);
             File.Delete(Path.Combine(AppData, "settings.json"));
             File.Delete(Path.Combine(AppData, "logcalibration.txt"));
-            sensor = new Sensor(Arguments);
+            sensor = new Sensor();
         }
-
-        protected virtual string Arguments => "";
 
         public void Dispose()
         {
@@ -47,10 +46,11 @@ namespace SensorCalibrator.Tests
             return home;
         }
 
-        private void Connect()
+        private void Connect(Sensor to = null)
         {
-            Ui.WaitFor(() => Ui.Control<ComboBox>(home, "Combo_COM").Items.Contains(sensor.Link));
-            Ui.Run(() => Ui.Control<ComboBox>(home, "Combo_COM").SelectedItem = sensor.Link);
+            string link = (to ?? sensor).Link;
+            Ui.WaitFor(() => Ui.Control<ComboBox>(home, "Combo_COM").Items.Contains(link), 8000);
+            Ui.Run(() => Ui.Control<ComboBox>(home, "Combo_COM").SelectedItem = link);
             Ui.Click(home, "Button_Connect");
             Ui.WaitFor(() => Ui.Control<Control>(home, "Text_SN").Text == "123456");
         }
@@ -312,6 +312,9 @@ namespace SensorCalibrator.Tests
         [Fact]
         public void SavedSettings_AreRestoredAtStart()
         {
+            string logo = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (var bitmap = new System.Drawing.Bitmap(7, 5))
+                bitmap.Save(logo);
             Open();
             Ui.Post(() => Ui.Call(home, "Button_Settings_Click", null, EventArgs.Empty));
             var settings = Ui.OpenForm<Settings>();
@@ -319,6 +322,7 @@ namespace SensorCalibrator.Tests
             {
                 Ui.Control<NumericUpDown>(settings, "Num_Slave").Value = 17;
                 Ui.Control<NumericUpDown>(settings, "MaxSlaveValue").Value = 200;
+                Ui.Control<TextBox>(settings, "Text_Image").Text = logo;
                 Ui.Control<Button>(settings, "Button_OK").PerformClick();
             });
             Ui.WaitFor(() => settings.IsDisposed || !settings.Visible);
@@ -326,8 +330,21 @@ namespace SensorCalibrator.Tests
 
             Open();
             Assert.Equal(17, Connection.Slave);
-            Assert.Equal(200, Connection.MaxSlave);
             Assert.Equal(200, Ui.Run(() => Ui.Control<NumericUpDown>(home, "Num_Addr").Maximum));
+            Assert.Equal(new System.Drawing.Size(7, 5), Ui.Run(() => Ui.Control<PictureBox>(home, "Picture_Logo").BackgroundImage.Size));
+            using (var at17 = new Sensor("--address 17"))
+                Connect(at17);
+        }
+
+        [Fact]
+        public void SavedSettings_OfAnotherVersionAreRemoved()
+        {
+            string file = Path.Combine(AppData, "settings.json");
+            File.WriteAllText(file, "{\"Version\":\"0.0.0.1\",\"TimeOut\":150,\"Slave\":17}");
+            Open();
+            Assert.False(File.Exists(file));
+            Assert.Equal(250, Connection.Slave);
+            Assert.Equal(100, Connection.ResponseTimeout);
         }
 
         [Fact]

@@ -6,7 +6,7 @@
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 out="$root/src/bin/Debug/net48"
-dotnet build "$root/src/SensorCalibrator.csproj" >/dev/null
+dotnet build "$root/src/SensorCalibrator.csproj" -nologo -v q
 mkdir -p "$root/stubs/sensor/bin"
 gcc -shared -fPIC -o "$root/stubs/sensor/bin/libptyserial.so" "$root/stubs/sensor/ptyserial.c" -ldl
 python3 "$root/stubs/sensor/sensor.py" --link /dev/ttyUSB0 "$@" &

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Modbus.Device;
 using NPOI.XSSF.UserModel;
 using OxyPlot.Series;
 using OxyPlot.WindowsForms;

@@ -68,6 +68,17 @@ namespace SensorCalibrator.Tests
             Ui.WaitFor(() => home.IsLogged);
         }
 
+        private void Calibrate(string ppm)
+        {
+            Ui.Run(() =>
+            {
+                Ui.Control<TextBox>(home, "Text_CylinderGas").Text = "CH4";
+                Ui.Control<ComboBox>(home, "Combo_Uom").Text = "ppm";
+                Ui.Control<NumericUpDown>(home, "Num_Sens").Text = ppm;
+            });
+            Ui.Click(home, "Button_SensOK");
+        }
+
         private bool Visible(string name) => Ui.Run(() => Ui.Control<Control>(home, name).Visible);
 
         private Connection Connection => Ui.Field<Connection>(home, "Connection");
@@ -180,16 +191,6 @@ namespace SensorCalibrator.Tests
             Open();
             LogIn(Login.TechnicianPassword);
             Connect();
-            void Calibrate(string ppm)
-            {
-                Ui.Run(() =>
-                {
-                    Ui.Control<TextBox>(home, "Text_CylinderGas").Text = "CH4";
-                    Ui.Control<ComboBox>(home, "Combo_Uom").Text = "ppm";
-                    Ui.Control<NumericUpDown>(home, "Num_Sens").Text = ppm;
-                });
-                Ui.Click(home, "Button_SensOK");
-            }
             Calibrate("50000");
             sensor.Expect("write 5 2000");
             // The next calibration needs a reading taken with the new factor.
@@ -220,13 +221,7 @@ namespace SensorCalibrator.Tests
             Open();
             LogIn(Login.TechnicianPassword);
             Connect();
-            Ui.Run(() =>
-            {
-                Ui.Control<TextBox>(home, "Text_CylinderGas").Text = "CH4";
-                Ui.Control<ComboBox>(home, "Combo_Uom").Text = "ppm";
-                Ui.Control<NumericUpDown>(home, "Num_Sens").Text = "15000";
-            });
-            Ui.Click(home, "Button_SensOK");
+            Calibrate("15000");
             sensor.Expect("write 5 1200");
             Assert.Equal(1.2m, decimal.Parse(Ui.Text(home, "Text_Sens")));
             string log = File.ReadAllText(Path.Combine(AppData, "logcalibration.txt"));

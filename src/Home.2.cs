@@ -175,13 +175,19 @@ namespace SensorCalibrator
             {
 
                 if (Connection.Image != null)
+                {
+                    // The logo shown before is released, with the file it holds open.
+                    var logo = Picture_Logo.BackgroundImage;
                     Picture_Logo.BackgroundImage = new Bitmap(Connection.Image);
+                    logo?.Dispose();
+                }
 
                 Num_Addr.Maximum = Connection.MaxSlave;
 
                 if (modbusSerialMaster != null)
                 {
-                    if (!retry && Serial_Connection.IsOpen)
+                    // Thresholds are written back only if they were read when the dialog opened.
+                    if (thresh != null && !retry && Serial_Connection.IsOpen)
                     {
                         // Each threshold is sent as a 32-bit float split over two registers. The
                         // bytes are reversed, copied into two ushorts and written as { tmp[1],
@@ -192,18 +198,18 @@ namespace SensorCalibrator
                         ushort[] tmp = new ushort[2];
                         Buffer.BlockCopy(bytes, 0, tmp, 0, bytes.Length);
                         modbusSerialMaster.WriteMultipleRegistersFull((byte)Connection.Slave, 14, new[] { tmp[1], tmp[0] });
-                        Task.Delay(500);
+                        Task.Delay(500).Wait();
                         bytes = BitConverter.GetBytes((float)thresh.Alarm_2);
                         Array.Reverse(bytes);
                         Buffer.BlockCopy(bytes, 0, tmp, 0, bytes.Length);
                         modbusSerialMaster.WriteMultipleRegistersFull((byte)Connection.Slave, 16, new[] { tmp[1], tmp[0] });
-                        Task.Delay(500);
+                        Task.Delay(500).Wait();
                         bytes = BitConverter.GetBytes((float)thresh.Alarm_3);
                         Array.Reverse(bytes);
                         Buffer.BlockCopy(bytes, 0, tmp, 0, bytes.Length);
                         modbusSerialMaster.WriteMultipleRegistersFull((byte)Connection.Slave, 18, new[] { tmp[1], tmp[0] });
 
-                        Task.Delay(500);
+                        Task.Delay(500).Wait();
                     }
                 }
 
@@ -299,15 +305,23 @@ namespace SensorCalibrator
             poll = true;
             if(!IsAutoModeEnabled)
             {
-                Frame[] sm = modbusSerialMaster.ReadHoldingRegistersFull((byte)Connection.Slave, 5, 1);
-                // Register 5 holds the factor × 1000. For example, 1250 formats as "1250.000" and
-                // divides to 1.25.
-                Text_Sens.Text = (Convert.ToDecimal(sm[1].DataArray[0].ToString("#.000")) / 1000).ToString();
-                Num_Sens.Text = Text_Sens.Text;
-
-                if (monitor != null && !monitor.IsDisposed)
+                // A sensor that does not answer is left to the first poll, which starts the
+                // recovery.
+                try
                 {
-                    monitor.WriteMonitor(sm);
+                    Frame[] sm = modbusSerialMaster.ReadHoldingRegistersFull((byte)Connection.Slave, 5, 1);
+                    // Register 5 holds the factor × 1000. For example, 1250 formats as "1250.000" and
+                    // divides to 1.25.
+                    Text_Sens.Text = (Convert.ToDecimal(sm[1].DataArray[0].ToString("#.000")) / 1000).ToString();
+                    Num_Sens.Text = Text_Sens.Text;
+
+                    if (monitor != null && !monitor.IsDisposed)
+                    {
+                        monitor.WriteMonitor(sm);
+                    }
+                }
+                catch (Exception)
+                {
                 }
             }
             Time = 0;
@@ -629,9 +643,8 @@ namespace SensorCalibrator
 
         /// <summary>
         /// Keeps reopening the port and reading until retry is cleared, either by a successful
-        /// read, by Countdown expiring, or by Connect/Disconnect. The 1 s pause applies only when
-        /// Open throws. A failed read closes the port inside ReadInfo, and the loop tries again at
-        /// once.
+        /// read, by Countdown expiring, or by Connect/Disconnect. It pauses 1 s when Open throws
+        /// and after a failed read, which closes the port inside ReadInfo.
         /// </summary>
         async Task RecoverConnection()
         {
@@ -642,6 +655,8 @@ namespace SensorCalibrator
                     Serial_Connection.Open();
 
                     await ReadInfo(check: retry);
+                    if (retry)
+                        await Task.Delay(1000);
                 }
                 catch (Exception)
                 {
@@ -676,7 +691,9 @@ namespace SensorCalibrator
 
                 try
                 {
-                    Task.Run(() => { return RecoverConnection(); });
+                    // Recovery runs on the UI thread beside this countdown, so it may touch the port
+                    // and the controls.
+                    RecoverConnection();
                 }
                 catch (Exception)
                 {
@@ -878,9 +895,9 @@ namespace SensorCalibrator
                 if(show)
                     Connection.Slave = val;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             Num_Addr.Text = string.Empty;
@@ -952,11 +969,12 @@ namespace SensorCalibrator
             var assembly = Assembly.Load("SensorCalibrator");
             var rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
 
-            List<DataPoint> dataPoints = ((plotView1.Model.Series[0] as OxyPlot.Series.LineSeries)?.Points).ToList();
+            // Before the first connection the view has no model, and the chart sheet stays empty.
+            List<DataPoint> dataPoints = (plotView1.Model?.Series.FirstOrDefault() as OxyPlot.Series.LineSeries)?.Points.ToList() ?? new List<DataPoint>();
             // The file name includes the date and time to the minute and the device serial number.
             // A second report in the same minute and folder overwrites the first, because of
             // FileMode.Create. With no device read yet, the serial part is empty.
-            using (FileStream stream = new FileStream($"{file}\\{DateTime.Now.ToString("yyyy-MM-dd_HH-mm")}_gasdet_DF_GD1-SN{information?.Device_sn}.xls", FileMode.Create, FileAccess.Write))
+            using (FileStream stream = new FileStream($"{file}\\{DateTime.Now.ToString("yyyy-MM-dd_HH-mm")}_gasdet_DF_GD1-SN{information?.Device_sn}.xlsx", FileMode.Create, FileAccess.Write))
             {
                 IWorkbook workbook;
 
@@ -1151,9 +1169,9 @@ namespace SensorCalibrator
 
             // The chart is rendered at 600×400 from the live plot model.
             new PngExporter { Width = 600, Height = 400 }
-                .Export(plotView1.Model, ms);
+                .Export(plotView1.Model ?? plotModel, ms);
 
-            int pictureIdx = workbook.AddPicture(ms.ToArray(), PictureType.JPEG);
+            int pictureIdx = workbook.AddPicture(ms.ToArray(), PictureType.PNG);
             var helper = workbook.GetCreationHelper();
 
             //create the drawing patriarch.  This is the top level container for all shapes. 
@@ -1199,7 +1217,11 @@ namespace SensorCalibrator
             }
             catch (Exception)
             {
-
+                // A write that fails shows the error picture for the same 2 s.
+                Image_Comp.Image = Resources.error;
+                await Task.Delay(2000);
+                Image_Comp.Image = null;
+                Button_CompOK.Enabled = true;
             }
         }
         #endregion
@@ -1253,9 +1275,8 @@ namespace SensorCalibrator
                         Button_Settings.Visible = true;
                         Button_Debug.Visible = true;
                     }
-
+                    this.Text += string.Format(" - ({0} logged)", currentuser.lvl.ToString());
                 }
-                this.Text += string.Format(" - ({0} logged)", currentuser.lvl.ToString());
             }
         }
         #endregion
@@ -1295,7 +1316,7 @@ namespace SensorCalibrator
 
         private void MonitorClosed(object sender, FormClosedEventArgs e)
         {
-            monitor.Dispose();
+            ((Debug)sender).Dispose();
         }
         #endregion
 
@@ -1445,8 +1466,9 @@ namespace SensorCalibrator
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, rm.GetString("Error", ci), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 

@@ -245,12 +245,18 @@ namespace SensorCalibrator
             if (settings.ShowDialog() == DialogResult.OK)
             {
                 if (Connection.Image != null)
+                {
+                    // The logo shown before is released, with the file it holds open.
+                    var logo = Picture_Logo.BackgroundImage;
                     Picture_Logo.BackgroundImage = new Bitmap(Connection.Image);
+                    logo?.Dispose();
+                }
 
                 // The dialog may change Connection.MaxSlave, so the address spinner's upper bound
                 // follows it.
                 Num_Addr.Maximum = Connection.MaxSlave;
-                if (modbusSerialMaster != null && !retry && Serial_Connection.IsOpen)
+                // Thresholds are written back only if they were read when the dialog opened.
+                if (settingsthreshold != null && modbusSerialMaster != null && !retry && Serial_Connection.IsOpen)
                 {
                     // Each alarm float is turned into two registers: the bytes are reversed,
                     // copied into a ushort pair and sent in swapped order. Example: 1.0f
@@ -261,19 +267,19 @@ namespace SensorCalibrator
                     var register = new ushort[2];
                     Buffer.BlockCopy(data, 0, register, 0, data.Length);
                     modbusSerialMaster.WriteMultipleRegistersFull((byte)Connection.Slave, 14, new ushort[] { register[1], register[0] });
-                    Task.Delay(500);
+                    Task.Delay(500).Wait();
                     data = BitConverter.GetBytes((float)settingsthreshold.Alarm_2);
                     Array.Reverse(data);
                     Buffer.BlockCopy(data, 0, register, 0, data.Length);
                     // Alarm_2 goes to registers 16–17 and Alarm_3 below to 18–19, matching the
                     // 14–19 block read above.
                     modbusSerialMaster.WriteMultipleRegistersFull((byte)Connection.Slave, 16, new ushort[] { register[1], register[0] });
-                    Task.Delay(500);
+                    Task.Delay(500).Wait();
                     data = BitConverter.GetBytes((float)settingsthreshold.Alarm_3);
                     Array.Reverse(data);
                     Buffer.BlockCopy(data, 0, register, 0, data.Length);
                     modbusSerialMaster.WriteMultipleRegistersFull((byte)Connection.Slave, 18, new ushort[] { register[1], register[0] });
-                    Task.Delay(500);
+                    Task.Delay(500).Wait();
                 }
             }
         }
@@ -376,13 +382,20 @@ namespace SensorCalibrator
             if (!IsAutoModeEnabled)
             {
                 // Holding register 5 holds the multiplication factor ×1000. Example: raw 1250 is
-                // formatted "1250.000" and divided by 1000 to show 1.25.
-                Frame[] MSG = modbusSerialMaster.ReadHoldingRegistersFull((byte)Connection.Slave, 5, 1);
-                Text_Sens.Text = ((((Convert.ToDecimal(MSG[1].DataArray[0].ToString("#.000")) / 1000)))).ToString();
-                Num_Sens.Text = Text_Sens.Text;
-                if (monitor != null && !monitor.IsDisposed)
+                // formatted "1250.000" and divided by 1000 to show 1.25. A sensor that does not
+                // answer is left to the first poll, which starts the recovery.
+                try
                 {
-                    monitor.WriteMonitor(MSG);
+                    Frame[] MSG = modbusSerialMaster.ReadHoldingRegistersFull((byte)Connection.Slave, 5, 1);
+                    Text_Sens.Text = ((((Convert.ToDecimal(MSG[1].DataArray[0].ToString("#.000")) / 1000)))).ToString();
+                    Num_Sens.Text = Text_Sens.Text;
+                    if (monitor != null && !monitor.IsDisposed)
+                    {
+                        monitor.WriteMonitor(MSG);
+                    }
+                }
+                catch (Exception)
+                {
                 }
             }
 
@@ -770,6 +783,9 @@ namespace SensorCalibrator
                     // retry is true here, so the probe takes the check path: no chart point, and
                     // the port is closed if it fails.
                     await ReadInfo(retry);
+                    // A probe that got no answer leaves retry set: the next one comes a second later.
+                    if (retry)
+                        await Task.Delay(1000);
 
                 }
                 catch (Exception)
@@ -808,9 +824,10 @@ namespace SensorCalibrator
 
                 try
                 {
-                    // Recovery runs on a thread-pool task, independent of this countdown; the two
-                    // interact only through retry and the token.
-                    _ = Task.Run(() => RecoverConnection());
+                    // Recovery runs on the UI thread beside this countdown, resuming after each
+                    // delay, so it may touch the port and the controls; the two interact through
+                    // retry and the token.
+                    _ = RecoverConnection();
                 }
                 catch (Exception)
                 {
@@ -1040,9 +1057,9 @@ namespace SensorCalibrator
                     Connection.Slave = slaveAddr;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // The entry box is cleared whether or not the change worked.
@@ -1133,13 +1150,14 @@ namespace SensorCalibrator
         /// </summary>
         private void WriteReport(string file)
         {
-            List<DataPoint> dataPoints = ((plotView1.Model.Series[0] as LineSeries).Points);
+            // Before the first connection the view has no model, and the chart sheet stays empty.
+            List<DataPoint> dataPoints = (plotView1.Model?.Series.FirstOrDefault() as LineSeries)?.Points ?? new List<DataPoint>();
             Assembly assembly;
             assembly = Assembly.Load("SensorCalibrator");
             ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
             // The file name is stamped to the minute, so two exports in the same minute overwrite
             // each other (FileMode.Create).
-            using (FileStream fs = new FileStream($@"{file}\{DateTime.Now.ToString("yyyy-MM-dd_HH-mm")}_gasdet_DF_GD1-SN{information?.Device_sn}.xls", FileMode.Create, FileAccess.Write))
+            using (FileStream fs = new FileStream($@"{file}\{DateTime.Now.ToString("yyyy-MM-dd_HH-mm")}_gasdet_DF_GD1-SN{information?.Device_sn}.xlsx", FileMode.Create, FileAccess.Write))
             {
                 IWorkbook workbook = new XSSFWorkbook();
                 ISheet sheet1 = workbook.CreateSheet(rm.GetString("Certificate", ci));
@@ -1369,12 +1387,12 @@ namespace SensorCalibrator
 
             // The live plot model is rendered, so the image matches what the window shows at
             // export time.
-            pngExporter.Export(plotView1.Model, stream);
+            pngExporter.Export(plotView1.Model ?? plotModel, stream);
 
 
             bytes = stream.ToArray();
 
-            int pictureIdx = workbook.AddPicture(bytes, PictureType.JPEG);
+            int pictureIdx = workbook.AddPicture(bytes, PictureType.PNG);
 
             ICreationHelper helper = workbook.GetCreationHelper();
 
@@ -1426,7 +1444,11 @@ namespace SensorCalibrator
             }
             catch (Exception)
             {
-
+                // A write that fails shows the error picture for the same 2 s.
+                Image_Comp.Image = SensorCalibrator.Properties.Resources.error;
+                await Task.Delay(2000);
+                Image_Comp.Image = null;
+                Button_CompOK.Enabled = true;
             }
         }
 
@@ -1486,9 +1508,9 @@ namespace SensorCalibrator
                         Button_Settings.Visible = true;
                         Button_Debug.Visible = true;
                     }
+                    // The level is appended to the window title after a login.
+                    Text += $" - ({currentuser.lvl.ToString()} logged)";
                 }
-                // The level is appended to the window title after the dialog closes.
-                Text += $" - ({currentuser.lvl.ToString()} logged)";
             }
 
         }
@@ -1548,7 +1570,7 @@ namespace SensorCalibrator
 
         private void MonitorClosed(object sender, FormClosedEventArgs e)
         {
-            monitor.Dispose();
+            ((Debug)sender).Dispose();
         }
 
         private void Group_Compensation_Enter(object sender, EventArgs e)
@@ -1694,9 +1716,9 @@ namespace SensorCalibrator
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, rm.GetString("Error", ci), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
 

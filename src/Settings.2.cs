@@ -22,6 +22,10 @@ namespace SensorCalibrator
         public bool retry;
         public bool disconnected;
         /// <summary>
+        /// Set when the form closes, so that CheckDisconnect stops polling.
+        /// </summary>
+        bool closed;
+        /// <summary>
         /// Origin values are the opening thresholds in the display unit, rounded to two decimals.
         /// Their ToString text marks a field as unchanged: the TextChanged handlers compare against
         /// it, and the reset button writes it back.
@@ -171,8 +175,10 @@ namespace SensorCalibrator
         }
         private async Task CheckDisconnect()
         {
-            while (!disconnected)
+            while (!disconnected && !closed)
                 await Task.Delay(1000);
+            if (closed)
+                return;
 
             // The await resumes on the WinForms context, so the message box and Close run on the
             // UI thread.
@@ -188,7 +194,9 @@ namespace SensorCalibrator
             settingsFile.MaxSlaveId = this.Connection.MaxSlave;
             this.Connection.AttAmplValue = Convert.ToInt32(AttAmplValue.Value);
             settingsFile.AttAmplValue = this.Connection.AttAmplValue;
-            this.Connection.MaxThreshold = Convert.ToDouble(NumMaxThresh.Text);
+            // Text that is not a number is marked red and stopped by InvalidSettings below.
+            if (double.TryParse(NumMaxThresh.Text, out double maxThreshold))
+                this.Connection.MaxThreshold = maxThreshold;
             settingsFile.MaxThreshold = this.Connection.MaxThreshold;
 
             int Time;
@@ -300,9 +308,9 @@ namespace SensorCalibrator
         }
 
         /// <summary>
-        /// Strictly increasing alarms pass at once. Otherwise only a lower alarm greater than the
-        /// next one is rejected, so equal neighbours reach the last branch and pass. The X and Y in
-        /// the message are replaced by the alarm numbers.
+        /// Strictly increasing alarms pass at once. Otherwise a lower alarm that is not below the
+        /// next one is rejected, equal neighbours included. The X and Y in the message are replaced
+        /// by the alarm numbers.
         /// </summary>
         bool VerifyTH()
         {
@@ -312,13 +320,13 @@ namespace SensorCalibrator
             }
             else
             {
-                if (Convert.ToDouble(Num_Alarm1.Text) > Convert.ToDouble(Num_Alarm2.Text))
+                if (Convert.ToDouble(Num_Alarm1.Text) >= Convert.ToDouble(Num_Alarm2.Text))
                 {
                     MessageBox.Show(rm.GetString("THMinor", this.Connection.ci).Replace("X", "1").Replace("Y", "2"), rm.GetString("Error", this.Connection.ci), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     return false;
                 }
-                else if (Convert.ToDouble(Num_Alarm2.Text) > Convert.ToDouble(Num_Alarm3.Text))
+                else if (Convert.ToDouble(Num_Alarm2.Text) >= Convert.ToDouble(Num_Alarm3.Text))
                 {
                     MessageBox.Show(rm.GetString("THMinor", this.Connection.ci).Replace("X", "2").Replace("Y", "3"), rm.GetString("Error", this.Connection.ci), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -405,6 +413,7 @@ namespace SensorCalibrator
 
         private void Settings_FormClosing(object sender, FormClosingEventArgs e)
         {
+            closed = true;
         }
 
         /// <summary>

@@ -52,6 +52,10 @@ namespace SensorCalibrator
         /// </summary>
         public bool disconnected;
         /// <summary>
+        /// Set when the form closes, so that CheckDisconnect stops polling.
+        /// </summary>
+        private bool closed;
+        /// <summary>
         /// The thresholds as first shown, in display units rounded to two decimals. The change
         /// handlers compare box text with their ToString() to decide whether a box is unchanged,
         /// and the reset button writes them back.
@@ -250,14 +254,16 @@ namespace SensorCalibrator
 
         /// <summary>
         /// Waits in one-second steps until disconnected becomes true, then reports the loss and
-        /// closes the form. It runs for as long as the flag stays false.
+        /// closes the form. It ends without a word once the form has closed.
         /// </summary>
         private async Task CheckDisconnect() 
         {
-            while (!disconnected) 
+            while (!disconnected && !closed) 
             {
                 await Task.Delay(1000);
             }
+            if (closed)
+                return;
             MessageBox.Show( rm.GetString("Disconnected", Connection.ci), rm.GetString("Error", Connection.ci), MessageBoxButtons.OK, MessageBoxIcon.Error);
             Close();
             return;
@@ -351,15 +357,15 @@ namespace SensorCalibrator
 
         /// <summary>
         /// Returns true when the three values rise strictly. Otherwise it reports the first pair in
-        /// which the lower alarm exceeds the next one: for 10, 5, 20 the message names alarms 1 and
-        /// 2.
+        /// which the lower alarm is not below the next one: for 10, 5, 20 or 10, 10, 20 the message
+        /// names alarms 1 and 2.
         /// </summary>
         private bool VerifyTH()
         {
             if (Convert.ToDouble(Num_Alarm1.Text) < Convert.ToDouble(Num_Alarm2.Text) && Convert.ToDouble(Num_Alarm2.Text) < Convert.ToDouble(Num_Alarm3.Text))
                 return true;
 
-            if (Convert.ToDouble(Num_Alarm1.Text) > Convert.ToDouble(Num_Alarm2.Text))
+            if (Convert.ToDouble(Num_Alarm1.Text) >= Convert.ToDouble(Num_Alarm2.Text))
             {
                 // The THMinor text holds X and Y placeholders, which are replaced with the alarm
                 // numbers.
@@ -367,7 +373,7 @@ namespace SensorCalibrator
                 return false;
             }
 
-            if (Convert.ToDouble(Num_Alarm2.Text) > Convert.ToDouble(Num_Alarm3.Text))
+            if (Convert.ToDouble(Num_Alarm2.Text) >= Convert.ToDouble(Num_Alarm3.Text))
             {
                 MessageBox.Show(rm.GetString("THMinor", Connection.ci).Replace("X", "2").Replace("Y", "3"), rm.GetString("Error", Connection.ci), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -445,7 +451,7 @@ namespace SensorCalibrator
 
         private void Settings_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            closed = true;
         }
 
         private void ButtonReset_Click(object sender, EventArgs e)

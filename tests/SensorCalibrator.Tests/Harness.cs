@@ -127,9 +127,12 @@ namespace SensorCalibrator.Tests
         {
             if (process == null || process.HasExited)
                 return;
-            Process.Start("kill", $"-TERM {process.Id}").WaitForExit();
+            Signal("TERM");
             process.WaitForExit(5000);
         }
+
+        /// <summary>STOP keeps the link but silences the stand-in, as a sensor that hangs; CONT wakes it.</summary>
+        public void Signal(string name) => Process.Start("kill", $"-{name} {process.Id}").WaitForExit();
 
         /// <summary>Waits for a logged line that starts with the text and returns it.</summary>
         public string Expect(string start, int milliseconds = 10000)

@@ -90,15 +90,27 @@ namespace SensorCalibrator.Tests
         {
             Open();
             Assert.Contains(sensor.Link, Ui.Run(() => Ui.Control<ComboBox>(home, "Combo_COM").Items.Cast<string>().ToList()));
+            Ui.Run(() => Ui.Control<ComboBox>(home, "Combo_COM").SelectedItem = sensor.Link);
             using (var later = new Sensor())
                 Ui.WaitFor(() => Ui.Control<ComboBox>(home, "Combo_COM").Items.Contains(later.Link), 8000);
+            // The refresh keeps the port the user chose.
+            Assert.Equal(sensor.Link, Ui.Text(home, "Combo_COM"));
         }
 
         [Fact]
         public void Connect_ShowsTheSensorAndChartsTheReading()
         {
             Open();
-            Connect();
+            // In factor mode Connect first reads the factor: a sensor that does not answer is left
+            // to the countdown, which reconnects once it answers.
+            Ui.Run(() => Ui.Control<CheckBox>(home, "rjToggleButton1").Checked = false);
+            sensor.Signal("STOP");
+            Ui.WaitFor(() => Ui.Control<ComboBox>(home, "Combo_COM").Items.Contains(sensor.Link), 8000);
+            Ui.Run(() => Ui.Control<ComboBox>(home, "Combo_COM").SelectedItem = sensor.Link);
+            Ui.Click(home, "Button_Connect");
+            Ui.WaitFor(() => Ui.Control<Control>(home, "txt_reconnecting").Text.EndsWith("s"));
+            sensor.Signal("CONT");
+            Ui.WaitFor(() => Ui.Control<Control>(home, "Text_SN").Text == "123456");
             Assert.Equal("GD1", Ui.Text(home, "Text_DeviceID"));
             Assert.Equal("250", Ui.Text(home, "Text_Addr"));
             Assert.Equal("Mar-2024", Ui.Text(home, "Text_ProdDate"));
@@ -133,8 +145,21 @@ namespace SensorCalibrator.Tests
             sensor.Stop();
             Ui.WaitFor(() => Ui.Control<Control>(home, "txt_reconnecting").Text.EndsWith("s"));
             Assert.Equal("---", Ui.Text(home, "Text_SN"));
+            // Settings opened while the link is down and confirmed once it is back.
+            Exception error = null;
+            bool closed = false;
+            Ui.Post(() =>
+            {
+                try { Ui.Call(home, "Button_Settings_Click", null, EventArgs.Empty); }
+                catch (Exception e) { error = e; }
+                closed = true;
+            });
+            var settings = Ui.OpenForm<Settings>();
             sensor.Start();
             Ui.WaitFor(() => Ui.Control<Control>(home, "Text_SN").Text == "123456" && Ui.Control<Control>(home, "txt_reconnecting").Text == "");
+            Ui.Click(settings, "Button_OK");
+            Ui.WaitFor(() => closed);
+            Assert.Null(error);
 
             Connection.LostConnectionTimeout = 2000;
             sensor.Stop();
@@ -208,6 +233,10 @@ namespace SensorCalibrator.Tests
         {
             Open();
             LogIn(Login.TechnicianPassword);
+            // Before Connect the write fails: the error picture shows, then the button comes back.
+            Ui.Click(home, "Button_CompOK");
+            Assert.NotNull(Ui.Run(() => Ui.Control<PictureBox>(home, "Image_Comp").Image));
+            Ui.WaitFor(() => Ui.Control<PictureBox>(home, "Image_Comp").Image == null && Ui.Control<Button>(home, "Button_CompOK").Enabled);
             Connect();
             Ui.Click(home, "Button_CompOK");
             sensor.Expect("write 6 1");
@@ -236,18 +265,29 @@ namespace SensorCalibrator.Tests
             sensor.Expect("write 5 1500");
             Assert.Equal(1.5.ToString("0.00"), Ui.Text(home, "Text_Sens"));
             Assert.Contains("Manual Calibration", File.ReadAllText(Path.Combine(AppData, "logcalibration.txt")));
+
+            // With the link lost the calibration reports that it failed.
+            sensor.Stop();
+            Ui.WaitFor(() => Ui.Control<Control>(home, "txt_reconnecting").Text.EndsWith("s"));
+            Ui.Post(() => Ui.Control<Button>(home, "Button_SensOK").PerformClick());
+            Ui.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "Error"));
+            Ui.Run(() => Application.OpenForms.Cast<Form>().Single(f => f.Text == "Error").Close());
         }
 
         [Fact]
         public void Report_WritesTheCertificateAndTheChart()
         {
             Open();
+            // Before any connection the report is the blank certificate.
+            string blank = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            Ui.Run(() => Ui.Call(home, "WriteReport", blank));
+            Assert.EndsWith("_gasdet_DF_GD1-SN.xlsx", Directory.GetFiles(blank).Single());
             Connect();
             Ui.WaitFor(() => Points >= 3);
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             Ui.Run(() => Ui.Call(home, "WriteReport", folder));
             var file = Directory.GetFiles(folder).Single();
-            Assert.EndsWith("_gasdet_DF_GD1-SN123456.xls", file);
+            Assert.EndsWith("_gasdet_DF_GD1-SN123456.xlsx", file);
             using (var stream = File.OpenRead(file))
             {
                 var workbook = new XSSFWorkbook(stream);

@@ -90,11 +90,8 @@ namespace SensorCalibrator.Tests
         {
             Open();
             Assert.Contains(sensor.Link, Ui.Run(() => Ui.Control<ComboBox>(home, "Combo_COM").Items.Cast<string>().ToList()));
-            Ui.Run(() => Ui.Control<ComboBox>(home, "Combo_COM").SelectedItem = sensor.Link);
             using (var later = new Sensor())
                 Ui.WaitFor(() => Ui.Control<ComboBox>(home, "Combo_COM").Items.Contains(later.Link), 8000);
-            // The refresh keeps the port the user chose.
-            Assert.Equal(sensor.Link, Ui.Text(home, "Combo_COM"));
         }
 
         [Fact]

@@ -827,7 +827,7 @@ namespace SensorCalibrator
             Num_Sens.TabIndex = 1;
             Num_Sens.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             Num_Sens.ValueChanged += Num_Sens_ValueChanged;
-            Num_Sens.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+            Num_Sens.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Num_Sens_KeyPress);
             // 
             // Group_Compensation
             // 

@@ -634,7 +634,7 @@ namespace SensorCalibrator
         /// Either '.' or ',' becomes the current culture's decimal separator. This matches
         /// Convert.ToDecimal, which parses Num_Sens.Text with the same culture.
         /// </summary>
-        private void KeyPress(object sender, KeyPressEventArgs e)
+        private void Num_Sens_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar.Equals('.') || e.KeyChar.Equals(','))
                 e.KeyChar = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToCharArray()[0];

@@ -796,7 +796,7 @@ namespace SensorCalibrator
             this.Num_Sens.TabIndex = 1;
             this.Num_Sens.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.Num_Sens.ValueChanged += new System.EventHandler(this.Num_Sens_ValueChanged);
-            this.Num_Sens.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+            this.Num_Sens.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Num_Sens_KeyPress);
             // 
             // Group_Compensation
             // 

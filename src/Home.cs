@@ -758,7 +758,7 @@ namespace SensorCalibrator
         /// Either '.' or ',' typed in Num_Sens becomes the current culture's decimal separator, so
         /// both keys work whatever the language.
         /// </summary>
-        private void KeyPress(object sender, KeyPressEventArgs e)
+        private void Num_Sens_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar.Equals('.') || e.KeyChar.Equals(','))
             {

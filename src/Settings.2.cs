@@ -560,7 +560,7 @@ namespace SensorCalibrator
         /// Signs and 'E' are let through for exponent notation. Only an uppercase E is accepted.
         /// Nothing checks where they are typed, so the TextChanged handlers parse the whole text.
         /// </summary>
-        private void KeyPress(object sender, KeyPressEventArgs e)
+        private void KeyPressDecimalNumber(object sender, KeyPressEventArgs e)
         {
 
             if (e.KeyChar.Equals('-') || e.KeyChar.Equals('+'))

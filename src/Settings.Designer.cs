@@ -333,7 +333,7 @@ namespace SensorCalibrator
             this.Num_Alarm3.Size = new System.Drawing.Size(117, 23);
             this.Num_Alarm3.TabIndex = 28;
             this.Num_Alarm3.TextChanged += new System.EventHandler(this.Num_Alarm3_TextChanged);
-            this.Num_Alarm3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+            this.Num_Alarm3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPressDecimalNumber);
             // 
             // Num_Alarm2
             // 
@@ -343,7 +343,7 @@ namespace SensorCalibrator
             this.Num_Alarm2.Size = new System.Drawing.Size(117, 23);
             this.Num_Alarm2.TabIndex = 27;
             this.Num_Alarm2.TextChanged += new System.EventHandler(this.Num_Alarm2_TextChanged);
-            this.Num_Alarm2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+            this.Num_Alarm2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPressDecimalNumber);
             // 
             // Num_Alarm1
             // 
@@ -353,7 +353,7 @@ namespace SensorCalibrator
             this.Num_Alarm1.Size = new System.Drawing.Size(117, 23);
             this.Num_Alarm1.TabIndex = 26;
             this.Num_Alarm1.TextChanged += new System.EventHandler(this.Num_Alarm1_TextChanged);
-            this.Num_Alarm1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+            this.Num_Alarm1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPressDecimalNumber);
             // 
             // btn_reset
             // 
@@ -483,7 +483,7 @@ namespace SensorCalibrator
             this.NumMaxThresh.Text = "3.4E+38";
             this.NumMaxThresh.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.NumMaxThresh.TextChanged += new System.EventHandler(this.NumMaxThresh_TextChanged);
-            this.NumMaxThresh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPress);
+            this.NumMaxThresh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.KeyPressDecimalNumber);
             // 
             // textBox1
             // 

@@ -999,7 +999,7 @@ namespace SensorCalibrator
             Num_Alarm3.Size = new Size(165, 31);
             Num_Alarm3.TabIndex = 28;
             Num_Alarm3.TextChanged += new EventHandler(Num_Alarm3_TextChanged);
-            Num_Alarm3.KeyPress += new KeyPressEventHandler(KeyPress);
+            Num_Alarm3.KeyPress += new KeyPressEventHandler(KeyPressDecimalNumber);
             // 
             // Num_Alarm2
             // 
@@ -1010,7 +1010,7 @@ namespace SensorCalibrator
             Num_Alarm2.Size = new Size(165, 31);
             Num_Alarm2.TabIndex = 27;
             Num_Alarm2.TextChanged += new EventHandler(Num_Alarm2_TextChanged);
-            Num_Alarm2.KeyPress += new KeyPressEventHandler(KeyPress);
+            Num_Alarm2.KeyPress += new KeyPressEventHandler(KeyPressDecimalNumber);
             // 
             // Num_Alarm1
             // 
@@ -1021,7 +1021,7 @@ namespace SensorCalibrator
             Num_Alarm1.Size = new Size(165, 31);
             Num_Alarm1.TabIndex = 26;
             Num_Alarm1.TextChanged += new EventHandler(Num_Alarm1_TextChanged);
-            Num_Alarm1.KeyPress += new KeyPressEventHandler(KeyPress);
+            Num_Alarm1.KeyPress += new KeyPressEventHandler(KeyPressDecimalNumber);
             // 
             // btn_reset
             // 
@@ -1165,7 +1165,7 @@ namespace SensorCalibrator
             NumMaxThresh.Text = "3.4E+38";
             NumMaxThresh.TextAlign = HorizontalAlignment.Right;
             NumMaxThresh.TextChanged += new EventHandler(NumMaxThresh_TextChanged);
-            NumMaxThresh.KeyPress += new KeyPressEventHandler(KeyPress);
+            NumMaxThresh.KeyPress += new KeyPressEventHandler(KeyPressDecimalNumber);
             // 
             // textBox1
             // 
@@ -1229,7 +1229,7 @@ namespace SensorCalibrator
         }
 
         //Permite digitos, signo, exponente y separador decimal
-        private new void KeyPress(object sender, KeyPressEventArgs e)
+        private void KeyPressDecimalNumber(object sender, KeyPressEventArgs e)
         {
             // Signs and 'E' are accepted at any position. The shape of the text is not checked
             // here, so malformed entries reach double.TryParse and turn red.

@@ -16,7 +16,7 @@ namespace SensorCalibrator
         public SerialPort Serial_Connection;
         private Connection Connection;
         private ModbusSerialMaster modbusSerialMaster;
-        public System.Reflection.Assembly a;
+        public System.Reflection.Assembly assembly;
         public System.Resources.ResourceManager rm;
         public ThreshHold Threshold;
         public bool retry;
@@ -77,8 +77,8 @@ namespace SensorCalibrator
                
             }
 
-            a = System.Reflection.Assembly.Load("SensorCalibrator");
-            rm = new System.Resources.ResourceManager("SensorCalibrator.Languages.language", a); // Pega os recursos de linguagem
+            assembly = System.Reflection.Assembly.Load("SensorCalibrator");
+            rm = new System.Resources.ResourceManager("SensorCalibrator.Languages.language", assembly); // Pega os recursos de linguagem
 
             LimitGroup.Text = rm.GetString("CalLimit", this.Connection.ci);
             Group_TH.Text = rm.GetString("Threshhold", this.Connection.ci);

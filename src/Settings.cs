@@ -31,7 +31,7 @@ namespace SensorCalibrator
 
         Connection Connection;
         ModbusSerialMaster modbusSerialMaster;
-        public Assembly a;
+        public Assembly assembly;
         public ResourceManager rm;
         public ThreshHold Threshold;
         /// <summary>
@@ -164,8 +164,8 @@ namespace SensorCalibrator
             NumMaxThresh.Enabled = false;
 
             // Localized captions come from the language resources in the culture Connection.ci.
-            a = Assembly.Load("SensorCalibrator");
-            rm = new ResourceManager("SensorCalibrator.Languages.language", a);
+            assembly = Assembly.Load("SensorCalibrator");
+            rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
             LimitGroup.Text = rm.GetString("CalLimit", Connection.ci);
             Group_TH.Text = rm.GetString("Threshhold", Connection.ci);
             Label_Timeout_LostConn.Text = rm.GetString("TimoutLost", Connection.ci);

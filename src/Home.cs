@@ -44,7 +44,7 @@ namespace SensorCalibrator
         /// Readings below these limits are shown and plotted as 0 by GetValue; each constant
         /// belongs to one ConcentrationType branch.
         /// </summary>
-        public const double PPB_DisplayLowerTheshold = 2.0;
+        public const double PPM_DisplayLowerTheshold = 2.0;
         public const double LFL_DisplayLowerTheshold = 2.0;
         public const double VOL_DisplayLowerTheshold = 2.0;
         public SerialPort Serial_Connection = new SerialPort();  // Uses the serial protocol namespace to create a connection over serial
@@ -213,14 +213,14 @@ namespace SensorCalibrator
         }
 
         /// <summary>
-        /// Reads the alarm thresholds (and, for LFL sensors, a compensation value) only when a link
+        /// Reads the alarm thresholds (and, for LFL sensors, the target gas's LFL) only when a link
         /// is live and not recovering, shows the Settings dialog, and on OK writes the thresholds
         /// back.
         /// </summary>
         private void Button_Settings_Click(object sender, EventArgs e)
         {
             ThreshHold settingsthreshold = null;
-            Double temperaturecomp = 0;
+            Double lfl = 0;
             
 
             if (modbusSerialMaster != null && !retry && Serial_Connection.IsOpen)
@@ -233,14 +233,14 @@ namespace SensorCalibrator
                 {
                     // Input register 40 is read only for LFL sensors; for other types the dialog
                     // receives 0.
-                    temperaturecomp = modbusSerialMaster.ReadInputRegistersFull((byte)Connection.Slave, 40, 1)[1].DataArray[0];
+                    lfl = modbusSerialMaster.ReadInputRegistersFull((byte)Connection.Slave, 40, 1)[1].DataArray[0];
                 }
                 
             }
             
             // The same ThreshHold instance is handed to the dialog, and its Alarm values are what
             // gets written back on OK.
-            settings = new Settings(Connection, (int)currentuser.lvl > 1, settingsthreshold, temperaturecomp, retry);
+            settings = new Settings(Connection, (int)currentuser.lvl > 1, settingsthreshold, lfl, retry);
 
             if (settings.ShowDialog() == DialogResult.OK)
             {
@@ -451,7 +451,7 @@ namespace SensorCalibrator
                             }
                         }
                         var ppm = double.Parse(information?.Gas_Concentration_PPM);
-                        _ = ppm < PPB_DisplayLowerTheshold ? ppm = 0.0 : ppm;
+                        _ = ppm < PPM_DisplayLowerTheshold ? ppm = 0.0 : ppm;
                         return ppm;
                 }
 

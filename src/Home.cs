@@ -240,7 +240,7 @@ namespace SensorCalibrator
             
             // The same ThreshHold instance is handed to the dialog, and its Alarm values are what
             // gets written back on OK.
-            settings = new Settings(Connection, (int)currentuser.lvl > 1, settingsthreshold, lfl, retry);
+            settings = new Settings(Connection, currentuser.lvl > UserLvl.Technician, settingsthreshold, lfl, retry);
 
             if (settings.ShowDialog() == DialogResult.OK)
             {
@@ -340,7 +340,7 @@ namespace SensorCalibrator
             IsConnected = true;
             Button_CompOK.Enabled = true;
             // Level 1 and above may calibrate; level 2 and above also get the debug monitor.
-            if (currentuser.lvl > 0)
+            if (currentuser.lvl > UserLvl.Guest)
             {
                 Button_AddrOK.Enabled = true;
                 Button_CompOK.Enabled = true;
@@ -361,7 +361,7 @@ namespace SensorCalibrator
                 }
             }
 
-            if ((int)currentuser.lvl > 1)
+            if (currentuser.lvl > UserLvl.Technician)
             {
                 Button_Debug.Enabled = true;
             }
@@ -490,7 +490,7 @@ namespace SensorCalibrator
             Button_CompOK.Enabled = false;
             poll = false;
 
-            if (currentuser.lvl > 0)
+            if (currentuser.lvl > UserLvl.Guest)
             {
                 Button_AddrOK.Enabled = false;
                 Button_CompOK.Enabled = false;
@@ -507,7 +507,7 @@ namespace SensorCalibrator
                 }
             }
 
-            if ((int)currentuser.lvl > 1)
+            if (currentuser.lvl > UserLvl.Technician)
             {
                 Button_Debug.Enabled = false;
             }
@@ -1490,7 +1490,7 @@ namespace SensorCalibrator
                     Button_Login.Text = "Logout";
                     // Level 1 and above get compensation, sensitivity, report and address; level 2
                     // and above also get the debug button.
-                    if (currentuser.lvl > 0)
+                    if (currentuser.lvl > UserLvl.Guest)
                     {
                         Button_CompOK.Enabled = true;
                         Button_AddrOK.Enabled = true;
@@ -1503,7 +1503,7 @@ namespace SensorCalibrator
                         Button_Settings.Visible = true;
                     }
 
-                    if ((int)currentuser.lvl > 1)
+                    if (currentuser.lvl > UserLvl.Technician)
                     {
                         Button_Settings.Visible = true;
                         Button_Debug.Visible = true;

@@ -1,7 +1,7 @@
 namespace SensorCalibrator
 {
     /// <summary>
-    /// Access level set by the Login dialog; compared as a number and shown by name.
+    /// Access level set by the Login dialog; a higher level allows more, and the title shows its name.
     /// </summary>
     public enum UserLvl
     {

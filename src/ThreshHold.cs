@@ -17,9 +17,9 @@ namespace SensorCalibrator
 
             //alarm 1
             bytes[0] = (byte)(data[1] & 0x00FF);
-            bytes[1] = (byte)(data[1] >> (byte)8);
+            bytes[1] = (byte)(data[1] >> 8);
             bytes[2] = (byte)(data[0] & 0x00FF);
-            bytes[3] = (byte)(data[0] >> (byte)8);
+            bytes[3] = (byte)(data[0] >> 8);
             Array.Reverse(bytes, 0, bytes.Length);
 
             // Rounds to two decimals by formatting and reparsing, so 12.3456 becomes 12.35. Both
@@ -28,17 +28,17 @@ namespace SensorCalibrator
 
             //alarm 2
             bytes[0] = (byte)(data[3] & 0x00FF);
-            bytes[1] = (byte)(data[3] >> (byte)8);
+            bytes[1] = (byte)(data[3] >> 8);
             bytes[2] = (byte)(data[2] & 0x00FF);
-            bytes[3] = (byte)(data[2] >> (byte)8);
+            bytes[3] = (byte)(data[2] >> 8);
             Array.Reverse(bytes, 0, bytes.Length);
             Alarm_2 = Convert.ToDouble(BitConverter.ToSingle(bytes, 0).ToString("#.00"));
 
             //alarm 3
             bytes[0] = (byte)(data[5] & 0x00FF);
-            bytes[1] = (byte)(data[5] >> (byte)8);
+            bytes[1] = (byte)(data[5] >> 8);
             bytes[2] = (byte)(data[4] & 0x00FF);
-            bytes[3] = (byte)(data[4] >> (byte)8);
+            bytes[3] = (byte)(data[4] >> 8);
             Array.Reverse(bytes, 0, bytes.Length);
             Alarm_3 = Convert.ToDouble(BitConverter.ToSingle(bytes, 0).ToString("#.00"));
         }

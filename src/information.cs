@@ -66,9 +66,9 @@ namespace SensorCalibrator
 
             var bytes = new byte[4];
             bytes[0] = (byte)(data[13] & 0x00FF);
-            bytes[1] = (byte)(data[13] >> (byte)8);           
+            bytes[1] = (byte)(data[13] >> 8);           
             bytes[2] = (byte)(data[12] & 0x00FF);
-            bytes[3] = (byte)(data[12] >> (byte)8);
+            bytes[3] = (byte)(data[12] >> 8);
             Array.Reverse(bytes, 0, bytes.Length);
             // Same float layout as the thresholds, then divided by 1000: 2500 gives 2.5.
             Gas_Concentration_PPM = (Convert.ToDecimal(BitConverter.ToSingle(bytes, 0).ToString("#.00"))/1000).ToString();

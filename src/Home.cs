@@ -323,10 +323,7 @@ namespace SensorCalibrator
                 return;
             }
 
-            Assembly assembly;
-            ResourceManager rm;
-            assembly = Assembly.Load("SensorCalibrator");
-            rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+            ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
             Button_Connect.Text = rm.GetString("Disconnect", ci);
             Picture_Connection.BackgroundImage = Resources.connect1;
 
@@ -387,7 +384,7 @@ namespace SensorCalibrator
                 try
                 {
                     Frame[] MSG = modbusSerialMaster.ReadHoldingRegistersFull((byte)Connection.Slave, 5, 1);
-                    Text_Sens.Text = ((((Convert.ToDecimal(MSG[1].DataArray[0].ToString("#.000")) / 1000)))).ToString();
+                    Text_Sens.Text = (Convert.ToDecimal(MSG[1].DataArray[0].ToString("#.000")) / 1000).ToString();
                     Num_Sens.Text = Text_Sens.Text;
                     if (monitor != null && !monitor.IsDisposed)
                     {
@@ -479,10 +476,7 @@ namespace SensorCalibrator
             // Cancelling stops Countdown before it can call Disconnect a second time.
             Token?.Cancel();
 
-            Assembly assembly;
-            ResourceManager rm;
-            assembly = Assembly.Load("SensorCalibrator");
-            rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+            ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
             Button_Connect.Text = rm.GetString("Connect", ci);
             Picture_Connection.BackgroundImage = Resources.disconnect1;
 
@@ -717,8 +711,7 @@ namespace SensorCalibrator
 
                     // A fresh source per failure, so cancelling it stops only this countdown.
                     Token = new CancellationTokenSource();
-                    var token = Token.Token;
-                    _ = Countdown(token);
+                    _ = Countdown(Token.Token);
 
                     // Polling stops so the loop does not read while RecoverConnection owns the
                     // port.
@@ -742,8 +735,7 @@ namespace SensorCalibrator
                     retry = true;
 
                     Token = new CancellationTokenSource();
-                    var token = Token.Token;
-                    _ = Countdown(token);
+                    _ = Countdown(Token.Token);
 
                     poll = false;
                 }
@@ -883,10 +875,7 @@ namespace SensorCalibrator
         /// </summary>
         private void SetInfo(ushort[] data)
         {
-            Assembly assembly;
-            ResourceManager rm;
-            assembly = Assembly.Load("SensorCalibrator");
-            rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+            ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
             Text_SN.Text = information.Device_sn;
             try
             { 
@@ -1079,10 +1068,7 @@ namespace SensorCalibrator
         /// </summary>
         private void setLanguage(CultureInfo ci)
         {
-            Assembly assembly;
-            ResourceManager rm;
-            assembly = Assembly.Load("SensorCalibrator");
-            rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+            ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
 
             Group_Connection.Text = rm.GetString("Connection", ci);
             Group_Sensor.Text = rm.GetString("Sensor", ci);
@@ -1152,9 +1138,7 @@ namespace SensorCalibrator
         {
             // Before the first connection the view has no model, and the chart sheet stays empty.
             List<DataPoint> dataPoints = (plotView1.Model?.Series.FirstOrDefault() as LineSeries)?.Points ?? new List<DataPoint>();
-            Assembly assembly;
-            assembly = Assembly.Load("SensorCalibrator");
-            ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+            ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
             // The file name is stamped to the minute, so two exports in the same minute overwrite
             // each other (FileMode.Create).
             using (FileStream fs = new FileStream($@"{file}\{DateTime.Now.ToString("yyyy-MM-dd_HH-mm")}_gasdet_DF_GD1-SN{information?.Device_sn}.xlsx", FileMode.Create, FileAccess.Write))
@@ -1378,7 +1362,6 @@ namespace SensorCalibrator
                 ++rownr;
             }
 
-            byte[] bytes;
             var stream = new MemoryStream();
             var pngExporter = new PngExporter {
                 Width = 600,
@@ -1390,9 +1373,7 @@ namespace SensorCalibrator
             pngExporter.Export(plotView1.Model ?? plotModel, stream);
 
 
-            bytes = stream.ToArray();
-
-            int pictureIdx = workbook.AddPicture(bytes, PictureType.PNG);
+            int pictureIdx = workbook.AddPicture(stream.ToArray(), PictureType.PNG);
 
             ICreationHelper helper = workbook.GetCreationHelper();
 
@@ -1554,10 +1535,7 @@ namespace SensorCalibrator
             // Shell execute opens the localised manual file with its associated program.
             Process process = new Process();
             process.StartInfo.UseShellExecute = true;
-            Assembly assembly;
-            ResourceManager rm;
-            assembly = Assembly.Load("SensorCalibrator");
-            rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+            ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
             process.StartInfo.FileName = rm.GetString("UserManualFileName", Connection.ci); 
             // Mono's shell execute on Linux runs only executables, so the file goes to the desktop's opener.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
@@ -1585,10 +1563,7 @@ namespace SensorCalibrator
         /// </summary>
         private void Button_SensOK_Click(object sender, EventArgs e)
         {
-            Assembly assembly;
-            ResourceManager rm;
-            assembly = Assembly.Load("SensorCalibrator");
-            rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+            ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
             try
             {
                 if (IsAutoModeEnabled)
@@ -1750,10 +1725,7 @@ namespace SensorCalibrator
                 // exists and the read throws.
                 IsAutoModeEnabled = false;
 
-                Assembly assembly;
-                ResourceManager rm;
-                assembly = Assembly.Load("SensorCalibrator");
-                rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+                ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
                 Label_SensMode.Text = $"{rm.GetString("MultiplicationFact", ci)}";
 
                 Num_Sens.DecimalPlaces = 2;
@@ -1807,10 +1779,7 @@ namespace SensorCalibrator
             {
                 IsAutoModeEnabled = true;
 
-                Assembly assembly;
-                ResourceManager rm;
-                assembly = Assembly.Load("SensorCalibrator");
-                rm = new ResourceManager("SensorCalibrator.Languages.language", assembly);
+                ResourceManager rm = new ResourceManager("SensorCalibrator.Languages.language", Assembly.Load("SensorCalibrator"));
                 Label_SensMode.Text = $"{rm.GetString("Cylinder", ci)} Conc.";
 
                 Num_Sens.DecimalPlaces = 3;
@@ -1833,7 +1802,7 @@ namespace SensorCalibrator
 
                 // Only the display is updated; the spinner stays at 0 for the cylinder
                 // concentration.
-                Text_Sens.Text = ((Convert.ToDecimal(MSG[1].DataArray[0].ToString("#.000")) / 1000)).ToString();
+                Text_Sens.Text = (Convert.ToDecimal(MSG[1].DataArray[0].ToString("#.000")) / 1000).ToString();
             }
 
             catch (Exception)

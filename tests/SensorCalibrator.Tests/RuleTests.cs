@@ -7,8 +7,8 @@ using Xunit;
 namespace SensorCalibrator.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: register decoding, the unit from the range code, and the
-    /// Settings dialog's conversions and checks.
+    /// The rules the program's tasks rest on: register decoding, the unit from the range code, and
+    /// the Settings dialog's conversions and checks.
     /// </summary>
     public class RuleTests
     {

@@ -13,16 +13,16 @@ using Xunit;
 namespace SensorCalibrator.Tests
 {
     /// <summary>
-    /// One test per job of the program, each driving a real Home window against the sensor
+    /// One test per task the program offers, each driving a real Home window against the sensor
     /// stand-in.
     /// </summary>
-    public class JobTests : IDisposable
+    public class ProgramTests : IDisposable
     {
         private static readonly string AppData = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SensorCalibrator");
         private readonly Sensor sensor;
         private Home home;
 
-        public JobTests()
+        public ProgramTests()
         {
             Directory.CreateDirectory(AppData);
             File.Delete(Path.Combine(AppData, "settings.json"));
